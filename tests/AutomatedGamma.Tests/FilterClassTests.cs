@@ -60,11 +60,11 @@ namespace Gaussian_Filter_Test
         public void AutomatedGammaMovesGreysIntoTheGaussianRange()
         {
             // mean 128, sigma 20: the Gaussian histogram 500 * exp(-(i - 128)^2 / 800) is at least 1 only for |i - 128| <= 70,
-            // so 250 goes to 198; the histogram weighs each grey by its value, so 20 holds 60 / 560 = 10.7 %
-            // and goes to the Gaussian's 10.7 % point, 128 - 1.24 * 20 = 103
+            // so 250 goes to 198; the histogram counts pixels, so 20 holds 3 / 5 = 60 %
+            // and goes to the Gaussian's 60 % point, 128 + 0.25 * 20 = 133
             Bitmap bmp = Run(new FilterClass { usegauss = true, mean = 128, sigma = 20 }, Greys(5, 20, 20, 20, 250, 250));
 
-            Assert.InRange(bmp.GetPixel(0, 0).R, 102, 104);
+            Assert.Equal(133, bmp.GetPixel(0, 0).R);
             Assert.Equal(198, bmp.GetPixel(4, 0).R);
         }
 

@@ -330,7 +330,7 @@ namespace Gaussian_Filter_Test
             for (int x = 0; x < value.Length; x++)
             {
                 //create histogram Brightness
-                hist[value[x]] += value[x];
+                hist[value[x]]++;
             }
             return hist;
         }
