@@ -516,7 +516,7 @@ namespace Gaussian_Filter_Test
             int x, y;
 
 
-            byte[] newPixel = new byte[rgbValues.Length];
+            byte[] newPixel = (byte[])rgbValues.Clone();
 
 
             double[] ratioMatrix = {
