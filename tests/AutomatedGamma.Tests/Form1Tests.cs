@@ -22,7 +22,9 @@ namespace Gaussian_Filter_Test
 
             using (Form1 form = new Form1())
             {
+                Assert.False(Find<Button>(form, "buttonSave").Enabled);
                 form.LoadPicture(opened);
+                Assert.True(Find<Button>(form, "buttonSave").Enabled);
                 Find<NumericUpDown>(form, "numericBrightness").Value = 20;
                 Find<NumericUpDown>(form, "numericContrast").Value = 20;
                 form.Show();

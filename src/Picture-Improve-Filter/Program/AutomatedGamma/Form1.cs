@@ -22,6 +22,7 @@ namespace Gaussian_Filter_Test
                 original = new Bitmap(file);
             }
             pictureBox1.Image = original;
+            buttonSave.Enabled = true;
         }
 
         public void SavePicture(string path)
