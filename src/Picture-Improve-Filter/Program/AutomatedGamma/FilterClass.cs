@@ -102,21 +102,21 @@ namespace Gaussian_Filter_Test
 
             for (int i = 0; i < rgbValues.Length; i += depthMulti)
             {
-                red = (rgbValues[i]) / 255.0;
+                blue = (rgbValues[i]) / 255.0;
 
-                red -= .5;
-                red *= factor;
-                red += .5;
+                blue -= .5;
+                blue *= factor;
+                blue += .5;
 
-                red *= 255;
+                blue *= 255;
 
-                if (red > 255)
+                if (blue > 255)
                 {
-                    red = 255;
+                    blue = 255;
                 }
-                else if (red < 0)
+                else if (blue < 0)
                 {
-                    red = 0;
+                    blue = 0;
                 }
 
 
@@ -139,26 +139,26 @@ namespace Gaussian_Filter_Test
 
 
 
-                blue = (rgbValues[i + 2]) / 255.0;
+                red = (rgbValues[i + 2]) / 255.0;
 
-                blue -= .5;
-                blue *= factor;
-                blue += .5;
+                red -= .5;
+                red *= factor;
+                red += .5;
 
-                blue *= 255;
+                red *= 255;
 
-                if (blue > 255)
+                if (red > 255)
                 {
-                    blue = 255;
+                    red = 255;
                 }
-                else if (blue < 0)
+                else if (red < 0)
                 {
-                    blue = 0;
+                    red = 0;
                 }
 
-                rgbValues[i] = (byte)red;
+                rgbValues[i] = (byte)blue;
                 rgbValues[i + 1] = (byte)green;
-                rgbValues[i + 2] = (byte)blue;
+                rgbValues[i + 2] = (byte)red;
 
 
             }
@@ -177,18 +177,18 @@ namespace Gaussian_Filter_Test
 
             for (int i = 0; i < rgbValues.Length; i += depthMulti)
             {
-                red = rgbValues[i];
+                blue = rgbValues[i];
 
-                red = red + brightness;
+                blue = blue + brightness;
 
 
-                if (red > 255)
+                if (blue > 255)
                 {
-                    red = 255;
+                    blue = 255;
                 }
-                else if (red < 0)
+                else if (blue < 0)
                 {
-                    red = 0;
+                    blue = 0;
                 }
 
                 green = rgbValues[i + 1];
@@ -205,23 +205,23 @@ namespace Gaussian_Filter_Test
                     green = 0;
                 }
 
-                blue = rgbValues[i + 2];
+                red = rgbValues[i + 2];
 
-                blue = blue + brightness;
+                red = red + brightness;
 
 
-                if (blue > 255)
+                if (red > 255)
                 {
-                    blue = 255;
+                    red = 255;
                 }
-                else if (blue < 0)
+                else if (red < 0)
                 {
-                    blue = 0;
+                    red = 0;
                 }
 
-                rgbValues[i] = (byte)red;
+                rgbValues[i] = (byte)blue;
                 rgbValues[i + 1] = (byte)green;
-                rgbValues[i + 2] = (byte)blue;
+                rgbValues[i + 2] = (byte)red;
 
 
             }
