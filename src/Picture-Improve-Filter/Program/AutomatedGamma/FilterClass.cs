@@ -233,35 +233,32 @@ namespace Gaussian_Filter_Test
         private void makeGaussianFilter()
         {
 
-            int[] R = null;
-            int[] R_ = new int[256];
+            int[] luminance = null;
 
             if (bmp != null)
             {
-                R = new int[bmp.Width * bmp.Height];
+                luminance = new int[bmp.Width * bmp.Height];
             }
 
 
             int depthMulti = (Depth / 8);
 
-            int[] gaussHistogram = new int[256];
-
             //compute the luminance of every pixel
             for (int i = 0; i < rgbValues.Length; i += depthMulti)
             {
-                R[i / depthMulti] = (int)(0.299 * rgbValues[i + 2] + 0.587 * rgbValues[i + 1] + 0.114 * rgbValues[i]);
+                luminance[i / depthMulti] = (int)(0.299 * rgbValues[i + 2] + 0.587 * rgbValues[i + 1] + 0.114 * rgbValues[i]);
             }
 
-            R_ = createHistogram(R);
+            int[] histogram = createHistogram(luminance);
             int[] gaussHis = createGaussHistogram(mean, sigma);
-            gaussHistogram = matchHistogram(R_, gaussHis);
+            int[] luminanceMap = matchHistogram(histogram, gaussHis);
 
 
             for (int i = 0; i < rgbValues.Length; i += depthMulti)
             {
-                int pixel = gaussHistogram[R[i / depthMulti]];
+                int pixel = luminanceMap[luminance[i / depthMulti]];
 
-                int pixel_old = R[i / depthMulti];
+                int pixel_old = luminance[i / depthMulti];
                 double d = pixel / (double)pixel_old;
 
                 int maxC = (int)(rgbValues[i] * d);
