@@ -322,8 +322,6 @@ namespace Gaussian_Filter_Test
         {
             int[] hist = new int[256];
 
-            int depthMulti = (Depth / 8);
-
             for (int x = 0; x < value.Length; x++)
             {
                 //create histogram Brightness
