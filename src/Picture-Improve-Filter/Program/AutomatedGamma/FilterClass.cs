@@ -495,16 +495,16 @@ namespace Gaussian_Filter_Test
 
             int depthMulti = Depth / 8;
 
-            int temp = width * depthMulti;
+            int rowLength = width * depthMulti;
 
             int pos = 0;
             int currentX = 0;
             int currentY = 0;
-            int maxWidth;
+            int maxPos;
 
 
             int brightness;
-            double brightness2;
+            double neighbourBrightness;
 
             int count = sharp * sharp;
 
@@ -525,20 +525,20 @@ namespace Gaussian_Filter_Test
 
 
 
-            int tempPos = 3 * 7 + 3;
-            int newPos = 0;
+            int centerPos = 3 * 7 + 3;
+            int ratioPos = 0;
 
 
 
-            int updatePixel = height * width;
+            int pixelCount = height * width;
 
-            for (int yC = 0; yC < updatePixel; yC++)
+            for (int pixelIndex = 0; pixelIndex < pixelCount; pixelIndex++)
             {
-                currentX = yC % width;
-                currentY = (int)yC / width;
+                currentX = pixelIndex % width;
+                currentY = pixelIndex / width;
 
 
-                pos = yC * depthMulti;
+                pos = pixelIndex * depthMulti;
 
 
                 blue = rgbValues[pos];
@@ -547,38 +547,38 @@ namespace Gaussian_Filter_Test
                 brightness = (int)((0.299 * rgbValues[pos + 2]) + (0.587 * rgbValues[pos + 1]) + (0.114 * rgbValues[pos]));
 
 
-                double brightness1 = 0.0;
+                double brightnessDiff = 0.0;
 
                 for (int i = 0; i < count; i++)
                 {
-                    x = i % sharp - (int)(sharp / 2);
-                    y = i / sharp - (int)(sharp / 2);
+                    x = i % sharp - sharp / 2;
+                    y = i / sharp - sharp / 2;
 
-                    pos = ((y + currentY) * temp) + ((x + currentX) * depthMulti);
+                    pos = ((y + currentY) * rowLength) + ((x + currentX) * depthMulti);
 
-                    maxWidth = (height * temp) - depthMulti;
+                    maxPos = (height * rowLength) - depthMulti;
 
 
-                    if (pos >= 0 && pos >= (y + currentY) * temp && pos <= maxWidth)
+                    if (pos >= 0 && pos >= (y + currentY) * rowLength && pos <= maxPos)
                     {
 
-                        brightness2 = (0.299 * rgbValues[pos + 2]) + (0.587 * rgbValues[pos + 1]) + (0.114 * rgbValues[pos]);
+                        neighbourBrightness = (0.299 * rgbValues[pos + 2]) + (0.587 * rgbValues[pos + 1]) + (0.114 * rgbValues[pos]);
 
-                        newPos = tempPos + (y * 7) + x;
+                        ratioPos = centerPos + (y * 7) + x;
 
-                        brightness1 += (brightness - brightness2) * ratioMatrix[newPos];
+                        brightnessDiff += (brightness - neighbourBrightness) * ratioMatrix[ratioPos];
 
                     }
                 }
 
-                brightness1 /= (count - 1);
+                brightnessDiff /= (count - 1);
 
 
-                double newBrightness = brightness + brightness1 * faktor;
+                double newBrightness = brightness + brightnessDiff * faktor;
 
 
 
-                pos = currentY * temp + (currentX * depthMulti);
+                pos = currentY * rowLength + (currentX * depthMulti);
 
 
                 double ratio = 0;
